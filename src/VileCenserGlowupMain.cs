@@ -28,12 +28,12 @@ namespace VileCenserGlowup {
 			// This spookiness loads the material asynchronously
 			AssetAsyncReferenceManager<Material>.LoadAsset(new AssetReferenceT<Material>(RoR2_DLC4_VileCenser.matVileCenser_mat), AsyncReferenceHandleUnloadType.OnSceneUnload).Completed +=
 				x => {
-					Material myrialMaterial = x.Result;
+					Material material = x.Result;
 					// These names must match asset names inside the bundle.
-					myrialMaterial.SetTexture("_MainTex", assetBundle.LoadAsset<Texture2D>("texVileCenser_Diffuse"));
-					myrialMaterial.SetTexture("_NormalTex", assetBundle.LoadAsset<Texture2D>("texVileCenser_Normal"));
-					myrialMaterial.SetFloat("_SpecularStrength", 0.748f);
-					myrialMaterial.SetFloat("_SpecularExponent", 5.26f);
+					material.SetTexture("_MainTex", assetBundle.LoadAsset<Texture2D>("texVileCenser_Diffuse"));
+					material.SetTexture("_NormalTex", assetBundle.LoadAsset<Texture2D>("texVileCenser_Normal"));
+					material.SetFloat("_SpecularStrength", 0.748f);
+					material.SetFloat("_SpecularExponent", 5.26f);
 				};
 
 			AssetAsyncReferenceManager<ItemDef>.LoadAsset(new AssetReferenceT<ItemDef>(RoR2_DLC4_VileCenser.VileCenser_asset), AsyncReferenceHandleUnloadType.OnSceneUnload).Completed +=
