@@ -12,7 +12,7 @@ namespace VileCenserGlowup {
 	/// manager used below.
 	/// </summary>
 	[BepInDependency("___riskofthunder.RoR2BepInExPack", BepInDependency.DependencyFlags.HardDependency)]
-	[BepInPlugin("com.Zenmetia.VileCenserGlowup", "Vile Censer Glowup", "1.0.0")]
+	[BepInPlugin(GUID, MODNAME, VERSION)]
 	public class VileCenserGlowupMain: BaseUnityPlugin {
 		public const string GUID = "com.Zenmetia.VileCenserGlowup";
 		public const string MODNAME = "Vile Censer Glowup";
